@@ -623,7 +623,7 @@ namespace VISAComExample
 				myDmm4C.IO.Clear();
 				
 				//first, disable state analyzer mode of DCL so we can change setup.
-				myDmm4C.WriteString("DCL:MODE TMAP", false);
+				myDmm4C.WriteString("DCL:MODE OFF", false);
 				//a short delay just to make sure we did it
 				PauseForClick(2000);
 				
@@ -691,7 +691,19 @@ namespace VISAComExample
 				// Send the trace data
 				
 				
-				myDmm4C.WriteString("DST:DATA (0x01,0x00)",false);
+				myDmm4C.WriteString("DST:DATA (" + TraceData.Text + ")",false);
+				
+				
+				// Send the trace parameters entered in the form
+				
+				myDmm4C.WriteString("DST:HIGH " + HighLevel.Text, false);
+				myDmm4C.WriteString("DST:HRATE " + HandRate.Text, false);
+				myDmm4C.WriteString("DST:CYCLES " + TraceCycles.Text, false);
+				myDmm4C.WriteString("DST:ACTSCAN (@" + ChanNum.Text + ")", false);
+				myDmm4C.WriteString("DST:CLOCK " + (InternalClock.Checked ? "INT" : "EXT"), false);
+				myDmm4C.WriteString("DST:POLARITY " + (PolNorm.Checked ? "NORM" : "INV"), false);
+				myDmm4C.WriteString("DST:DRIVE " + (Active.Checked ? "ACT" : "OCOL"), false);
+				myDmm4C.WriteString("DST:SIZE " + (ByteSize.Checked ? "BYTE" : WordSize.Checked ? "WORD" : "LWORD"), false);
 				
 				
 				//a short delay 
@@ -711,6 +723,7 @@ namespace VISAComExample
 				
 				//before closing remember to turn the trace off, otherwise the equipment is left in this mode
 				//so it might as well be switched to an unavaliable channel.
+				myDmm4C.WriteString("DST:ACTSCAN (@2001)", false);
 				myDmm4C.WriteString("DST:ACTSCAN? (@2001)", false);
 				// The reply is read before closing so it is not left in the instrument's output
 				// queue.

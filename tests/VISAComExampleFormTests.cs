@@ -24,16 +24,20 @@ namespace VISAComExample.Tests
 				form.Show();
 				((RadioButton)form.Controls.Find(type, true)[0]).Checked = true;
 				form.Controls[box].Text = address;
+				form.Controls["TraceData"].Text = "255,200,128,0";
+				((RadioButton)form.Controls.Find("WordSize", true)[0]).Checked = true;
 				Execute(form, "DST:ACTSCAN (@1101)\n\n\n");
 			}
 
 			Assert.Equal(new[] { "DST:LOW? , 0", "DST:HIGH? , 0", "DST:HRATE? , 0", "DST:CYCLES? , 0",
 				"DST:ACTSCAN? @1151 , 0", "Enter the core commands",
 				"(When finished with the processor access commands, create an empty line to continue)",
-				"Trace is outputting, Press Enter to STOP", "DST:ACTSCAN? (@2001) , (@1101)" }, Lines(output));
-			Assert.Equal(Array.ConvertAll(new[] { "DCL:MODE TMAP", "DST:LOW?", "DST:HIGH?", "DST:HRATE?",
+				"Trace is outputting, Press Enter to STOP", "DST:ACTSCAN? (@2001) , (@2001)" }, Lines(output));
+			Assert.Equal(Array.ConvertAll(new[] { "DCL:MODE OFF", "DST:LOW?", "DST:HIGH?", "DST:HRATE?",
 				"DST:CYCLES?", "DST:ACTSCAN? @1151", "DST:ACTSCAN (@1101)", ":DCL:LEARN", "DST:FILE USER1",
-				"DST:DATA (0x01,0x00)", "DCL:MODE TMAP", "DST:ACTSCAN? (@2001)" }, line => address + " <- " + line),
+				"DST:DATA (255,200,128,0)", "DST:HIGH 5", "DST:HRATE 1e3", "DST:CYCLES INF", "DST:ACTSCAN (@1101)",
+				"DST:CLOCK INT", "DST:POLARITY NORM", "DST:DRIVE ACT", "DST:SIZE WORD", "DCL:MODE TMAP",
+				"DST:ACTSCAN (@2001)", "DST:ACTSCAN? (@2001)" }, line => address + " <- " + line),
 				Lines(received));
 		}
 
