@@ -584,10 +584,10 @@ namespace VISAComExample
 		{
 			// First, we declare a message based session and a
 			// formatted IO object
-			IMessage mbSession4C = null;
+			IMessage mbSession = null;
 			IMessage iowrite;
 			
-			FormattedIO488 myDmm4C = null;
+			FormattedIO488 myInstrument = null;
 			string result;
 			string theValue;
 			ResourceManager myResMgr;
@@ -600,60 +600,60 @@ namespace VISAComExample
 				// GPIB starts checked and the three buttons share one group, so exactly one branch
 				// opens the session.
 				if(GPIBType.Checked == true)
-					mbSession4C = (IMessage)myResMgr.Open(gpibaddr.Text, AccessMode.NO_LOCK, 1000, "");
+					mbSession = (IMessage)myResMgr.Open(gpibaddr.Text, AccessMode.NO_LOCK, 1000, "");
 				else if(USBType.Checked == true)
-					mbSession4C = (IMessage)myResMgr.Open(usbaddr.Text, AccessMode.NO_LOCK, 1000, "");
+					mbSession = (IMessage)myResMgr.Open(usbaddr.Text, AccessMode.NO_LOCK, 1000, "");
 				else if(LANType.Checked == true)
-					mbSession4C = (IMessage)myResMgr.Open(lanaddr.Text, AccessMode.NO_LOCK, 1000, "");
+					mbSession = (IMessage)myResMgr.Open(lanaddr.Text, AccessMode.NO_LOCK, 1000, "");
 				
-				mbSession4C.Timeout = 1000;  // 1s timeout
-				// use the terminator if we don't get a response from the DMM (within timeout we set)
-				mbSession4C.SendEndEnabled = true;
+				mbSession.Timeout = 1000;  // 1s timeout
+				// use the terminator if we don't get a response from the instrument (within timeout we set)
+				mbSession.SendEndEnabled = true;
 				// Reads end at a line feed (0xA), so each ReadString below returns one reply line
 				// instead of waiting out the timeout.
-				mbSession4C.TerminationCharacterEnabled = true;
-				mbSession4C.TerminationCharacter = 0xA;
+				mbSession.TerminationCharacterEnabled = true;
+				mbSession.TerminationCharacter = 0xA;
 				
 				// now create formatted IO
-				myDmm4C = new FormattedIO488();
-				myDmm4C.IO = mbSession4C;
+				myInstrument = new FormattedIO488();
+				myInstrument.IO = mbSession;
 				
 				// Clearing the device first drops any reply left over from an earlier run, which
 				// would otherwise be read as the answer to the first query below.
-				myDmm4C.IO.Clear();
+				myInstrument.IO.Clear();
 				
 				//first, disable state analyzer mode of DCL so we can change setup.
-				myDmm4C.WriteString("DCL:MODE OFF", false);
+				myInstrument.WriteString("DCL:MODE OFF", false);
 				//a short delay just to make sure we did it
 				PauseForClick(2000);
 				
 				//optional can do a check of the setup values
-				myDmm4C.WriteString("DST:LOW?", false);
+				myInstrument.WriteString("DST:LOW?", false);
 				// Blocks until the terminator arrives or the 1 s timeout expires; a timeout throws
 				// into the catch below.
-				result = myDmm4C.ReadString();
+				result = myInstrument.ReadString();
 				Console.WriteLine("{0} , {1}", "DST:LOW?", result);
 				
 				//optional can do a check of the setup values
-				myDmm4C.WriteString("DST:HIGH?", false);
-				result = myDmm4C.ReadString();
+				myInstrument.WriteString("DST:HIGH?", false);
+				result = myInstrument.ReadString();
 				Console.WriteLine("{0} , {1}", "DST:HIGH?", result);
 				
 				
 				//optional can do a check of the setup values
-				myDmm4C.WriteString("DST:HRATE?", false);
-				result = myDmm4C.ReadString();
+				myInstrument.WriteString("DST:HRATE?", false);
+				result = myInstrument.ReadString();
 				Console.WriteLine("{0} , {1}", "DST:HRATE?", result);
 				
 				
 				//optional can do a check of the setup values
-				myDmm4C.WriteString("DST:CYCLES?", false);
-				result = myDmm4C.ReadString();
+				myInstrument.WriteString("DST:CYCLES?", false);
+				result = myInstrument.ReadString();
 				Console.WriteLine("{0} , {1}", "DST:CYCLES?", result);
 				
 				//optional can do a check of the setup values
-				myDmm4C.WriteString("DST:ACTSCAN? @1151", false);
-				result = myDmm4C.ReadString();
+				myInstrument.WriteString("DST:ACTSCAN? @1151", false);
+				result = myInstrument.ReadString();
 				Console.WriteLine("{0} , {1}", "DST:ACTSCAN? @1151", result);
 				
 				
@@ -668,7 +668,7 @@ namespace VISAComExample
 					while(!string.IsNullOrEmpty(theValue))
 					{
 						
-						iowrite = ((IMessage) myDmm4C.IO);
+						iowrite = ((IMessage) myInstrument.IO);
 						// Each typed line is written through the raw session with an explicit
 						// newline so the instrument sees it as one complete command.
 						iowrite.WriteString(theValue + "\n");
@@ -680,30 +680,30 @@ namespace VISAComExample
 				
 				// Setup User_Trace command
 				
-				myDmm4C.WriteString(":DCL:LEARN", false);
+				myInstrument.WriteString(":DCL:LEARN", false);
 				
 				
 				// Send the USER_TRACE command
 				
-				myDmm4C.WriteString("DST:FILE USER1", false);
+				myInstrument.WriteString("DST:FILE USER1", false);
 				
 				
 				// Send the trace data
 				
 				
-				myDmm4C.WriteString("DST:DATA (" + TraceData.Text + ")",false);
+				myInstrument.WriteString("DST:DATA (" + TraceData.Text + ")",false);
 				
 				
 				// Send the trace parameters entered in the form
 				
-				myDmm4C.WriteString("DST:HIGH " + HighLevel.Text, false);
-				myDmm4C.WriteString("DST:HRATE " + HandRate.Text, false);
-				myDmm4C.WriteString("DST:CYCLES " + TraceCycles.Text, false);
-				myDmm4C.WriteString("DST:ACTSCAN (@" + ChanNum.Text + ")", false);
-				myDmm4C.WriteString("DST:CLOCK " + (InternalClock.Checked ? "INT" : "EXT"), false);
-				myDmm4C.WriteString("DST:POLARITY " + (PolNorm.Checked ? "NORM" : "INV"), false);
-				myDmm4C.WriteString("DST:DRIVE " + (Active.Checked ? "ACT" : "OCOL"), false);
-				myDmm4C.WriteString("DST:SIZE " + (ByteSize.Checked ? "BYTE" : WordSize.Checked ? "WORD" : "LWORD"), false);
+				myInstrument.WriteString("DST:HIGH " + HighLevel.Text, false);
+				myInstrument.WriteString("DST:HRATE " + HandRate.Text, false);
+				myInstrument.WriteString("DST:CYCLES " + TraceCycles.Text, false);
+				myInstrument.WriteString("DST:ACTSCAN (@" + ChanNum.Text + ")", false);
+				myInstrument.WriteString("DST:CLOCK " + (InternalClock.Checked ? "INT" : "EXT"), false);
+				myInstrument.WriteString("DST:POLARITY " + (PolNorm.Checked ? "NORM" : "INV"), false);
+				myInstrument.WriteString("DST:DRIVE " + (Active.Checked ? "ACT" : "OCOL"), false);
+				myInstrument.WriteString("DST:SIZE " + (ByteSize.Checked ? "BYTE" : WordSize.Checked ? "WORD" : "LWORD"), false);
 				
 				
 				//a short delay 
@@ -712,7 +712,7 @@ namespace VISAComExample
 				
 				//set the dcl mode to tmap to start it running
 				
-				myDmm4C.WriteString("DCL:MODE TMAP",false);
+				myInstrument.WriteString("DCL:MODE TMAP",false);
 				
 				
 				
@@ -723,24 +723,24 @@ namespace VISAComExample
 				
 				//before closing remember to turn the trace off, otherwise the equipment is left in this mode
 				//so it might as well be switched to an unavaliable channel.
-				myDmm4C.WriteString("DST:ACTSCAN (@2001)", false);
-				myDmm4C.WriteString("DST:ACTSCAN? (@2001)", false);
+				myInstrument.WriteString("DST:ACTSCAN (@2001)", false);
+				myInstrument.WriteString("DST:ACTSCAN? (@2001)", false);
 				// The reply is read before closing so it is not left in the instrument's output
 				// queue.
-				result = myDmm4C.ReadString();
+				result = myInstrument.ReadString();
 				Console.WriteLine("{0} , {1}", "DST:ACTSCAN? (@2001)", result);
 				
 				
 				// close the session
-				mbSession4C.Close();
+				mbSession.Close();
 			}// end opening resource and sending commands
 			catch (Exception ex)
 			{
 				// displaying error message if exception occurred
 				System.Windows.Forms.MessageBox.Show(ex.Message, "Sample");
 				// Close only when Open succeeded; a failed Open leaves the session null.
-				if(mbSession4C != null)
-					mbSession4C.Close();
+				if(mbSession != null)
+					mbSession.Close();
 			}
 		}
 
