@@ -585,7 +585,6 @@ namespace VISAComExample
 			// First, we declare a message based session and a
 			// formatted IO object
 			IMessage mbSession = null;
-			IMessage iowrite;
 			
 			FormattedIO488 myInstrument = null;
 			string result;
@@ -668,10 +667,9 @@ namespace VISAComExample
 					while(!string.IsNullOrEmpty(theValue))
 					{
 						
-						iowrite = ((IMessage) myInstrument.IO);
 						// Each typed line is written through the raw session with an explicit
 						// newline so the instrument sees it as one complete command.
-						iowrite.WriteString(theValue + "\n");
+						myInstrument.IO.WriteString(theValue + "\n");
 						theValue = Console.ReadLine();
 					}
 				}
